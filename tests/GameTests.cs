@@ -50,6 +50,15 @@ public class GameTests
         return Enumerable.Range(1, 28).Where(level => menu.Leveller[level - 1].sprite == menu.kilittexture).ToArray();
     }
 
+    /// <summary>What a finish and a crash both do: the play canvas goes, the paper freezes, the boss stops.</summary>
+    static void AssertPlayOver()
+    {
+        Assert.False(Find<Canvas>("rcccanvas").enabled);
+        Assert.True(Find<Rigidbody>("paper").isKinematic);
+        Assert.False(Find<Rigidbody>("paper").detectCollisions);
+        Assert.False(Find("boss").activeSelf);
+    }
+
     [Fact]
     public void MenuLocksEachLevelWhoseKeyIsNotOne()
     {
@@ -119,12 +128,9 @@ public class GameTests
         Host.Enter(Find("paper"), Find("finish"));
 
         Assert.Equal(1, PlayerPrefs.GetInt("level6"));
-        Assert.False(Find<Canvas>("rcccanvas").enabled);
+        AssertPlayOver();
         Assert.False(Find("throwi").activeSelf);
         Assert.True(Find<Canvas>("finishcanvas").enabled);
-        Assert.True(Find<Rigidbody>("paper").isKinematic);
-        Assert.False(Find<Rigidbody>("paper").detectCollisions);
-        Assert.False(Find("boss").activeSelf);
     }
 
     [Fact]
@@ -133,12 +139,9 @@ public class GameTests
         Open("level1");
         Host.Enter(Find("paper"), Find("crash"));
 
-        Assert.False(Find<Canvas>("rcccanvas").enabled);
+        AssertPlayOver();
         Assert.True(Find<Canvas>("kazacanvas").enabled);
         Assert.False(Find<Canvas>("finishcanvas").enabled);
-        Assert.True(Find<Rigidbody>("paper").isKinematic);
-        Assert.False(Find<Rigidbody>("paper").detectCollisions);
-        Assert.False(Find("boss").activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("level2"));
 
         Host.Press("RestartLevel");
